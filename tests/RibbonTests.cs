@@ -29,10 +29,14 @@ namespace TouchshowAddIn.Tests
             return started;
         }
 
-        private static List<Button> Buttons(out TabPage page)
+        private static TabPage RibbonTab()
         {
-            page = window.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Single();
-            return page.Controls[0].Controls.OfType<Button>().ToList();
+            return window.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Single();
+        }
+
+        private static List<Button> Buttons()
+        {
+            return RibbonTab().Controls[0].Controls.OfType<Button>().ToList();
         }
 
         /// <summary>
@@ -55,8 +59,7 @@ namespace TouchshowAddIn.Tests
                     }
                 };
                 timer.Start();
-                TabPage page;
-                Buttons(out page).Single(b => b.Text == label).PerformClick();
+                Buttons().Single(b => b.Text == label).PerformClick();
             }
             return said;
         }
@@ -116,9 +119,8 @@ namespace TouchshowAddIn.Tests
         [Fact]
         public void TouchshowTabShowsBothButtonsWithImages()
         {
-            TabPage page;
-            List<Button> buttons = Buttons(out page);
-            Assert.Equal("Touchshow", page.Text);
+            List<Button> buttons = Buttons();
+            Assert.Equal("Touchshow", RibbonTab().Text);
             Assert.Equal(new[] { "Convert to wtppt", "Play" }, buttons.Select(b => b.Text));
             Assert.All(buttons, b => Assert.NotNull(b.Image));
         }
