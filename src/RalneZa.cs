@@ -125,6 +125,9 @@ namespace TouchshowAddIn
                     // Any missing key or value along this chain throws, and the catch below
                     // reports it in a message box.
                     string path_Install_Dir = wkey.GetValue(installDir_key).ToString();
+                    wkey.Close();
+                    tkey.Close();
+                    skey.Close();
                     path_Install_Dir += "/converter.exe";
 
                     // Quotes keep a path with spaces as one argument.
@@ -136,6 +139,7 @@ namespace TouchshowAddIn
                     // Start does not wait, so the converted file may not exist yet when Play is
                     // clicked.
                     process.Start();
+                    process.Close();
                 }   
             }
             catch (Exception msg)
@@ -188,6 +192,9 @@ namespace TouchshowAddIn
                     RegistryKey tkey = skey.OpenSubKey("Ralneza");
                     RegistryKey wkey = tkey.OpenSubKey("TouchShowConverter");
                     string path_Install_Dir = wkey.GetValue(installDir_key).ToString();
+                    wkey.Close();
+                    tkey.Close();
+                    skey.Close();
                     // The player lives in the "win" folder under the same install folder as the
                     // converter.
                     path_Install_Dir += "\\win\\Touchshow_win.exe";
@@ -198,6 +205,7 @@ namespace TouchshowAddIn
                     process.StartInfo.FileName = path_Install_Dir;
                     process.StartInfo.Arguments = argu;
                     process.Start();
+                    process.Close();
                 }
             }
             catch (Exception msg)
