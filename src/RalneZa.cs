@@ -119,15 +119,15 @@ namespace TouchshowAddIn
                 {
                     string installDir_key = "Install_Dir";
                     RegistryKey localkey = Registry.LocalMachine;   //中文 ： 本地机器
-                    RegistryKey skey = localkey.OpenSubKey("Software");
-                    RegistryKey tkey = skey.OpenSubKey("Ralneza");
-                    RegistryKey wkey = tkey.OpenSubKey("TouchShowConverter");
+                    RegistryKey softwareKey = localkey.OpenSubKey("Software");
+                    RegistryKey ralnezaKey = softwareKey.OpenSubKey("Ralneza");
+                    RegistryKey touchShowConverterKey = ralnezaKey.OpenSubKey("TouchShowConverter");
                     // Any missing key or value along this chain throws, and the catch below
                     // reports it in a message box.
-                    string path_Install_Dir = wkey.GetValue(installDir_key).ToString();
-                    wkey.Close();
-                    tkey.Close();
-                    skey.Close();
+                    string path_Install_Dir = touchShowConverterKey.GetValue(installDir_key).ToString();
+                    touchShowConverterKey.Close();
+                    ralnezaKey.Close();
+                    softwareKey.Close();
                     path_Install_Dir += "/converter.exe";
 
                     // Quotes keep a path with spaces as one argument.
@@ -188,13 +188,13 @@ namespace TouchshowAddIn
                 {
                     string installDir_key = "Install_Dir";
                     RegistryKey localkey = Registry.LocalMachine;   //中文 ： 本地机器
-                    RegistryKey skey = localkey.OpenSubKey("Software");
-                    RegistryKey tkey = skey.OpenSubKey("Ralneza");
-                    RegistryKey wkey = tkey.OpenSubKey("TouchShowConverter");
-                    string path_Install_Dir = wkey.GetValue(installDir_key).ToString();
-                    wkey.Close();
-                    tkey.Close();
-                    skey.Close();
+                    RegistryKey softwareKey = localkey.OpenSubKey("Software");
+                    RegistryKey ralnezaKey = softwareKey.OpenSubKey("Ralneza");
+                    RegistryKey touchShowConverterKey = ralnezaKey.OpenSubKey("TouchShowConverter");
+                    string path_Install_Dir = touchShowConverterKey.GetValue(installDir_key).ToString();
+                    touchShowConverterKey.Close();
+                    ralnezaKey.Close();
+                    softwareKey.Close();
                     // The player lives in the "win" folder under the same install folder as the
                     // converter.
                     path_Install_Dir += "\\win\\Touchshow_win.exe";
