@@ -81,9 +81,8 @@ namespace TouchshowAddIn
 
         private void change_Click(object sender, RibbonControlEventArgs e)
         {
-            object appInstance = Marshal.GetActiveObject("PowerPoint.Application");
             Microsoft.Office.Interop.PowerPoint._Application app =
-                                           appInstance as Microsoft.Office.Interop.PowerPoint._Application;
+                                           Marshal.GetActiveObject("PowerPoint.Application") as Microsoft.Office.Interop.PowerPoint._Application;
             Microsoft.Office.Interop.PowerPoint.Presentation pre = app.ActivePresentation;
             string path = null;
             bool toconvert = true;
@@ -117,25 +116,21 @@ namespace TouchshowAddIn
             {
                 if (toconvert)
                 {
-                    string installDir_key = "Install_Dir";
-                    RegistryKey localkey = Registry.LocalMachine;   //中文 ： 本地机器
-                    RegistryKey softwareKey = localkey.OpenSubKey("Software");
+                    RegistryKey softwareKey = Registry.LocalMachine.OpenSubKey("Software");
                     RegistryKey ralnezaKey = softwareKey.OpenSubKey("Ralneza");
                     RegistryKey touchShowConverterKey = ralnezaKey.OpenSubKey("TouchShowConverter");
                     // Any missing key or value along this chain throws, and the catch below
                     // reports it in a message box.
-                    string path_Install_Dir = touchShowConverterKey.GetValue(installDir_key).ToString();
+                    string path_Install_Dir = touchShowConverterKey.GetValue("Install_Dir").ToString();
                     touchShowConverterKey.Close();
                     ralnezaKey.Close();
                     softwareKey.Close();
                     path_Install_Dir += "/converter.exe";
 
-                    // Quotes keep a path with spaces as one argument.
-                    string argu = "\"" + path + "\"";
-
                     Process process = new Process();
                     process.StartInfo.FileName = path_Install_Dir;
-                    process.StartInfo.Arguments = argu;
+                    // Quotes keep a path with spaces as one argument.
+                    process.StartInfo.Arguments = "\"" + path + "\"";
                     // Start does not wait, so the converted file may not exist yet when Play is
                     // clicked.
                     process.Start();
@@ -150,9 +145,8 @@ namespace TouchshowAddIn
 
         private void show_Click(object sender, RibbonControlEventArgs e)
         {
-            object appInstance = Marshal.GetActiveObject("PowerPoint.Application");
             Microsoft.Office.Interop.PowerPoint._Application app =
-                                           appInstance as Microsoft.Office.Interop.PowerPoint._Application;
+                                           Marshal.GetActiveObject("PowerPoint.Application") as Microsoft.Office.Interop.PowerPoint._Application;
             Microsoft.Office.Interop.PowerPoint.Presentation pre = app.ActivePresentation;
             string path = null;
             bool toconvert = true;
@@ -186,12 +180,10 @@ namespace TouchshowAddIn
             {
                 if (toconvert)
                 {
-                    string installDir_key = "Install_Dir";
-                    RegistryKey localkey = Registry.LocalMachine;   //中文 ： 本地机器
-                    RegistryKey softwareKey = localkey.OpenSubKey("Software");
+                    RegistryKey softwareKey = Registry.LocalMachine.OpenSubKey("Software");
                     RegistryKey ralnezaKey = softwareKey.OpenSubKey("Ralneza");
                     RegistryKey touchShowConverterKey = ralnezaKey.OpenSubKey("TouchShowConverter");
-                    string path_Install_Dir = touchShowConverterKey.GetValue(installDir_key).ToString();
+                    string path_Install_Dir = touchShowConverterKey.GetValue("Install_Dir").ToString();
                     touchShowConverterKey.Close();
                     ralnezaKey.Close();
                     softwareKey.Close();
@@ -199,11 +191,9 @@ namespace TouchshowAddIn
                     // converter.
                     path_Install_Dir += "\\win\\Touchshow_win.exe";
 
-                    string argu = "\"" + path + "\"";
-
                     Process process = new Process();
                     process.StartInfo.FileName = path_Install_Dir;
-                    process.StartInfo.Arguments = argu;
+                    process.StartInfo.Arguments = "\"" + path + "\"";
                     process.Start();
                     process.Close();
                 }
