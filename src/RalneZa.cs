@@ -137,9 +137,9 @@ namespace TouchshowAddIn
                     process.Close();
                 }   
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error: " + msg.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
             }
         }
 
@@ -198,9 +198,9 @@ namespace TouchshowAddIn
                     process.Close();
                 }
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error: " + msg.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
             }
         }
     }
